@@ -6,14 +6,6 @@ using Xunit;
 
 public class ScriptTests
 {
-    private static void Run(int frames)
-    {
-        for (int i = 0; i < frames; i++)
-        {
-            Engine.RunFrame(0.02f);
-        }
-    }
-
     [Fact]
     public void ImageMoveSlidesToLocalYZeroInTimeWithXAndZKept()
     {
@@ -22,11 +14,11 @@ public class ScriptTests
         image.transform.localPosition = new Vector3(1, 5, 2);
         image.AddComponent<ImageMove>();
 
-        Run(40);
+        PlateScene.Run(0.8f);
         Assert.Equal(2.5f, image.transform.localPosition.y, 0.001f);
-        Run(40);
+        PlateScene.Run(0.8f);
         Assert.Equal(0f, image.transform.localPosition.y, 0.001f);
-        Run(1);
+        PlateScene.Run(PlateScene.FrameLength);
         Assert.Equal(new Vector3(1, 0, 2), image.transform.localPosition);
     }
 
@@ -38,7 +30,7 @@ public class ScriptTests
         Engine.NewScene();
         new GameObject().AddComponent<ReInstantiate>();
 
-        Run(1);
+        PlateScene.Run(PlateScene.FrameLength);
         Assert.Equal(0, ReInstantiate.objectCounter);
         Assert.False(ReInstantiate.contValue);
     }
