@@ -53,7 +53,7 @@ public class PlateDetectionSix : MonoBehaviour
 
             scoreText.text = "Score " + Shoot.ScoreCounter;
 
-            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 255 / 255.0f, 0.0f, 51.0f * 5.0f / 255.0f);
+            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 1.0f, 0.0f, 1.0f);
             displayScore.GetComponent<TextMesh>().text = ("+" + 2 + "X" + Shoot.levelCounter);  //plate count
 
             collisionOnce = true;
@@ -66,6 +66,6 @@ public class PlateDetectionSix : MonoBehaviour
 
     private void DisableText()
     {
-        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 51.0f * 0.0f);
+        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 0.0f);
     }
 }

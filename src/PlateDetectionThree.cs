@@ -49,7 +49,7 @@ public class PlateDetectionThree : MonoBehaviour
             // Level 2 takes away 50 * 2 = 100 points, and the score can go below zero.
             Shoot.ScoreCounter -= (50 * Shoot.levelCounter);
 
-            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 255 / 255.0f, 0.0f, 51.0f * 5.0f / 255.0f);
+            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 1.0f, 0.0f, 1.0f);
             displayScore.GetComponent<TextMesh>().text = ("-" + 50 + "X" + Shoot.levelCounter);  //plate count
             scoreText.text = "" + Shoot.ScoreCounter;
             collisionOnce = true;
@@ -61,6 +61,6 @@ public class PlateDetectionThree : MonoBehaviour
 
     private void DisableText()
     {
-        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 51.0f * 0.0f);
+        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 0.0f);
     }
 }

@@ -46,7 +46,7 @@ public class PlateDetectionTwo : MonoBehaviour {
             // Level 4 gives 10 * 4 = 40 points.
             Shoot.ScoreCounter += (10 * Shoot.levelCounter);
 
-            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 255 / 255.0f, 0.0f, 51.0f * 5.0f / 255.0f);
+            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 1.0f, 0.0f, 1.0f);
             displayScore.GetComponent<TextMesh>().text = ("+" + 10 + "X" + Shoot.levelCounter);//plate count
 
             scoreText.text = "" + Shoot.ScoreCounter;
@@ -59,6 +59,6 @@ public class PlateDetectionTwo : MonoBehaviour {
 
     private void DisableText()
     {
-        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 51.0f * 0.0f);
+        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 0.0f);
     }
 }

@@ -54,7 +54,7 @@ public class PlatePlus10 : MonoBehaviour
 
             scoreText.text = "Score " + TimerText.timeLimit;
 
-            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 255 / 255.0f, 0.0f, 51.0f * 5.0f / 255.0f);
+            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 1.0f, 0.0f, 1.0f);
             displayScore.GetComponent<TextMesh>().text = ("+10sec");
 
             collisionOnce = true;
@@ -66,6 +66,6 @@ public class PlatePlus10 : MonoBehaviour
 
     private void DisableText()
     {
-        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 51.0f * 0.0f);
+        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 0.0f);
     }
 }

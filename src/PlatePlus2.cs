@@ -53,7 +53,7 @@ public class PlatePlus2 : MonoBehaviour
 
             scoreText.text = "Score " + TimerText.timeLimit;
 
-            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 255 / 255.0f, 0.0f, 51.0f * 5.0f / 255.0f);
+            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 1.0f, 0.0f, 1.0f);
             displayScore.GetComponent<TextMesh>().text = ("+2sec");
 
             collisionOnce = true;
@@ -65,6 +65,6 @@ public class PlatePlus2 : MonoBehaviour
 
     private void DisableText()
     {
-        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 51.0f * 0.0f);
+        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 0.0f);
     }
 }

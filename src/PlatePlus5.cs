@@ -52,7 +52,7 @@ public class PlatePlus5 : MonoBehaviour
 
             scoreText.text = "Score " + TimerText.timeLimit;
 
-            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 255 / 255.0f, 0.0f, 51.0f * 5.0f / 255.0f);
+            displayScore.GetComponent<TextMesh>().color = new Color(51 / 255.0f, 1.0f, 0.0f, 1.0f);
             displayScore.GetComponent<TextMesh>().text = ("+5sec");
 
             collisionOnce = true;
@@ -64,6 +64,6 @@ public class PlatePlus5 : MonoBehaviour
 
     private void DisableText()
     {
-        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 51.0f * 0.0f);
+        displayScore.GetComponent<TextMesh>().color = new Color(51, 255, 0.0f, 0.0f);
     }
 }
